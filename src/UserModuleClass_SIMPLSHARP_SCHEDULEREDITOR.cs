@@ -657,7 +657,7 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
                 } 
             
             __context__.SourceCodeLine = 342;
-            TOTALSPACES_F  .Value = (ushort) ( (ushort)( ((ClcScheduler.CentralScheduler.SpaceCount) < (50)) ? (ClcScheduler.CentralScheduler.SpaceCount) : (50)) ) ; 
+            TOTALSPACES_F  .Value = (ushort) ( (ushort)( ((ClcScheduler.CentralScheduler.SpaceCount) < (250)) ? (ClcScheduler.CentralScheduler.SpaceCount) : (250)) ) ; 
             
             }
             
