@@ -298,6 +298,7 @@ namespace Crestron.Logos.SplusObjects
     public abstract class SplusObject
     {
         private readonly ManualResetEventSlim initialized = new ManualResetEventSlim();
+        private readonly string instanceName;
 
         protected readonly Dictionary<uint, DigitalInput> m_DigitalInputList = new Dictionary<uint, DigitalInput>();
         protected readonly Dictionary<uint, AnalogInput> m_AnalogInputList = new Dictionary<uint, AnalogInput>();
@@ -308,10 +309,8 @@ namespace Crestron.Logos.SplusObjects
 
         protected SplusObject(string instanceName, string referenceId, CrestronStringEncoding encoding)
         {
-            InstanceName = instanceName;
+            this.instanceName = instanceName;
         }
-
-        public string InstanceName { get; }
 
         public SplusStructureBase NVRAM { get; set; }
 
@@ -356,7 +355,7 @@ namespace Crestron.Logos.SplusObjects
         /// <summary>Reports the error, and the module carries on.</summary>
         protected void ObjectCatchHandler(Exception exception)
         {
-            Console.Error.WriteLine($"{InstanceName}: {exception}");
+            Console.Error.WriteLine($"{instanceName}: {exception}");
         }
 
         /// <summary>A handler's run holds nothing here that would need to be let go.</summary>
