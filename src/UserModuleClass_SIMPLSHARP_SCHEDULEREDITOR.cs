@@ -535,6 +535,7 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             __context__.SourceCodeLine = 309;
             SELECTEDSPACE_F  .Value = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 310;
+            SELECTEDSPACEID_F  .UpdateValue ( ""  ) ; 
             SELECTEDSPACENAME_F  .UpdateValue ( ""  ) ; 
             __context__.SourceCodeLine = 311;
             SELECTEDSPACESCENENAME0  .UpdateValue ( ""  ) ; 
