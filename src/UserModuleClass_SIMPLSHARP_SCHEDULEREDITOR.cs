@@ -700,7 +700,6 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
         /// </summary>
         public void HANDLEEVENTSLISTCHANGE ( object __sender__ , EventArgs ARGS )
             {
-            ClcScheduler.ScheduleEditor eDITOR = (ClcScheduler.ScheduleEditor)__sender__;
             try
             {
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -718,7 +717,6 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
         /// </summary>
         public void HANDLEEVENTSELECT ( object __sender__ , EventArgs ARGS )
             {
-            ClcScheduler.ScheduleEditor eDITOR = (ClcScheduler.ScheduleEditor)__sender__;
             try
             {
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -736,7 +734,6 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             
         public void HANDLEEVENTPROPERTYCHANGE ( object __sender__ , EventArgs ARGS )
             {
-            ClcScheduler.ScheduleEditor eDITOR = (ClcScheduler.ScheduleEditor)__sender__;
             try
             {
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -750,7 +747,6 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             
         public void HANDLEEVENTGLOBALACTIONCHANGE ( object __sender__ , EventArgs ARGS )
             {
-            ClcScheduler.ScheduleEditor eDITOR = (ClcScheduler.ScheduleEditor)__sender__;
             try
             {
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -764,7 +760,6 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             
         public void HANDLEEVENTSPACEACTIONCHANGE ( object __sender__ , EventArgs ARGS )
             {
-            ClcScheduler.ScheduleEditor eDITOR = (ClcScheduler.ScheduleEditor)__sender__;
             try
             {
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
@@ -782,7 +777,6 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
         /// </summary>
         public void HANDLEEVENTSPACEACTIONASSIGNMENTCHANGE ( object __sender__ , EventArgs ARGS )
             {
-            ClcScheduler.ScheduleEditor eDITOR = (ClcScheduler.ScheduleEditor)__sender__;
             try
             {
                 SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
