@@ -243,7 +243,7 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
         /// </summary>
         private void REFRESHEVENTSELECTED ( SplusExecutionContext __context__ )
         {
-            ushort Q = 0;
+            ushort I = 0;
             
             ClcScheduler.ScheduledEvent scheduledEvent = new ClcScheduler.ScheduledEvent();
             
@@ -253,15 +253,15 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             __context__.SourceCodeLine = 213;
             ushort __FN_FOREND_VAL__1 = (ushort)( ((EDITOR . EventsCount) < (50)) ? (EDITOR . EventsCount) : (50)) ; 
             int __FN_FORSTEP_VAL__1 = (int)1; 
-            for ( Q  = (ushort)(1) ; (__FN_FORSTEP_VAL__1 > 0)  ? ( (Q  >= 1) && (Q  <= __FN_FOREND_VAL__1) ) : ( (Q  <= 1) && (Q  >= __FN_FOREND_VAL__1) ) ; Q  += (ushort)__FN_FORSTEP_VAL__1) 
+            for ( I  = (ushort)(1) ; (__FN_FORSTEP_VAL__1 > 0)  ? ( (I  >= 1) && (I  <= __FN_FOREND_VAL__1) ) : ( (I  <= 1) && (I  >= __FN_FOREND_VAL__1) ) ; I  += (ushort)__FN_FORSTEP_VAL__1) 
                 {
                 __context__.SourceCodeLine = 214;
-                scheduledEvent = (ClcScheduler.ScheduledEvent)(EDITOR . Events[ Q  - 1 ]) ; 
+                scheduledEvent = (ClcScheduler.ScheduledEvent)(EDITOR . Events[ I  - 1 ]) ; 
                 __context__.SourceCodeLine = 215;
                 if ( Functions.TestForTrue  ( ( EDITOR . IsCurrentEvent( scheduledEvent ))  ) ) 
                     {
                     __context__.SourceCodeLine = 216;
-                    SELECTEDEVENT_F  .Value = (ushort) ( Q ) ; 
+                    SELECTEDEVENT_F  .Value = (ushort) ( I ) ; 
                     }
                 
                 __context__.SourceCodeLine = 213;
