@@ -963,11 +963,8 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             try
             { 
                 __context__ = SplusThreadStartCode( __Args__ ); 
-                ClcScheduler.eEventTimeReference __LOCALV___0 = new ClcScheduler.eEventTimeReference();
                 __context__.SourceCodeLine = 403;
-                __LOCALV___0 = (ClcScheduler.eEventTimeReference)( ClcScheduler.eEventTimeReference.eAM ) ; 
-                __context__.SourceCodeLine = 403;
-                EDITOR . CurrentEvent . SetTimeReference( (ClcScheduler.eEventTimeReference)( __LOCALV___0 ) ) ; 
+                EDITOR . CurrentEvent . SetTimeReference( ClcScheduler.eEventTimeReference.eAM ) ; 
                 
                 }
             
@@ -986,11 +983,8 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             try
             { 
                 __context__ = SplusThreadStartCode( __Args__ ); 
-                ClcScheduler.eEventTimeReference __LOCALV___0 = new ClcScheduler.eEventTimeReference();
                 __context__.SourceCodeLine = 404;
-                __LOCALV___0 = (ClcScheduler.eEventTimeReference)( ClcScheduler.eEventTimeReference.ePM ) ; 
-                __context__.SourceCodeLine = 404;
-                EDITOR . CurrentEvent . SetTimeReference( (ClcScheduler.eEventTimeReference)( __LOCALV___0 ) ) ; 
+                EDITOR . CurrentEvent . SetTimeReference( ClcScheduler.eEventTimeReference.ePM ) ; 
                 
                 }
             
@@ -1009,11 +1003,8 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             try
             { 
                 __context__ = SplusThreadStartCode( __Args__ ); 
-                ClcScheduler.eEventTimeReference __LOCALV___0 = new ClcScheduler.eEventTimeReference();
                 __context__.SourceCodeLine = 405;
-                __LOCALV___0 = (ClcScheduler.eEventTimeReference)( ClcScheduler.eEventTimeReference.eSunrise ) ; 
-                __context__.SourceCodeLine = 405;
-                EDITOR . CurrentEvent . SetTimeReference( (ClcScheduler.eEventTimeReference)( __LOCALV___0 ) ) ; 
+                EDITOR . CurrentEvent . SetTimeReference( ClcScheduler.eEventTimeReference.eSunrise ) ; 
                 
                 }
             
@@ -1032,11 +1023,8 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             try
             { 
                 __context__ = SplusThreadStartCode( __Args__ ); 
-                ClcScheduler.eEventTimeReference __LOCALV___0 = new ClcScheduler.eEventTimeReference();
                 __context__.SourceCodeLine = 406;
-                __LOCALV___0 = (ClcScheduler.eEventTimeReference)( ClcScheduler.eEventTimeReference.eSunset ) ; 
-                __context__.SourceCodeLine = 406;
-                EDITOR . CurrentEvent . SetTimeReference( (ClcScheduler.eEventTimeReference)( __LOCALV___0 ) ) ; 
+                EDITOR . CurrentEvent . SetTimeReference( ClcScheduler.eEventTimeReference.eSunset ) ; 
                 
                 }
             
@@ -1346,11 +1334,8 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             try
             { 
                 __context__ = SplusThreadStartCode( __Args__ ); 
-                ClcScheduler.eSpaceKeypadAction __LOCALV___0 = new ClcScheduler.eSpaceKeypadAction();
                 __context__.SourceCodeLine = 445;
-                __LOCALV___0 = (ClcScheduler.eSpaceKeypadAction)( ClcScheduler.eSpaceKeypadAction.Enable ) ; 
-                __context__.SourceCodeLine = 445;
-                EDITOR . CurrentSpaceActions.SetKeypadAction( (ClcScheduler.eSpaceKeypadAction)( __LOCALV___0 ) ) ; 
+                EDITOR . CurrentSpaceActions.SetKeypadAction( ClcScheduler.eSpaceKeypadAction.Enable ) ; 
                 
                 }
             
@@ -1369,11 +1354,8 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             try
             { 
                 __context__ = SplusThreadStartCode( __Args__ ); 
-                ClcScheduler.eSpaceKeypadAction __LOCALV___0 = new ClcScheduler.eSpaceKeypadAction();
                 __context__.SourceCodeLine = 446;
-                __LOCALV___0 = (ClcScheduler.eSpaceKeypadAction)( ClcScheduler.eSpaceKeypadAction.Disable ) ; 
-                __context__.SourceCodeLine = 446;
-                EDITOR . CurrentSpaceActions.SetKeypadAction( (ClcScheduler.eSpaceKeypadAction)( __LOCALV___0 ) ) ; 
+                EDITOR . CurrentSpaceActions.SetKeypadAction( ClcScheduler.eSpaceKeypadAction.Disable ) ; 
                 
                 }
             
@@ -1392,11 +1374,8 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             try
             { 
                 __context__ = SplusThreadStartCode( __Args__ ); 
-                ClcScheduler.eSpaceKeypadAction __LOCALV___0 = new ClcScheduler.eSpaceKeypadAction();
                 __context__.SourceCodeLine = 447;
-                __LOCALV___0 = (ClcScheduler.eSpaceKeypadAction)( ClcScheduler.eSpaceKeypadAction.NoChange ) ; 
-                __context__.SourceCodeLine = 447;
-                EDITOR . CurrentSpaceActions.SetKeypadAction( (ClcScheduler.eSpaceKeypadAction)( __LOCALV___0 ) ) ; 
+                EDITOR . CurrentSpaceActions.SetKeypadAction( ClcScheduler.eSpaceKeypadAction.NoChange ) ; 
                 
                 }
             
@@ -1415,11 +1394,8 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             try
             { 
                 __context__ = SplusThreadStartCode( __Args__ ); 
-                ClcScheduler.eSpaceOccupancyAction __LOCALV___0 = new ClcScheduler.eSpaceOccupancyAction();
                 __context__.SourceCodeLine = 448;
-                __LOCALV___0 = (ClcScheduler.eSpaceOccupancyAction)( ClcScheduler.eSpaceOccupancyAction.eOccupancy ) ; 
-                __context__.SourceCodeLine = 448;
-                EDITOR . CurrentSpaceActions.SetOccupancyAction( (ClcScheduler.eSpaceOccupancyAction)( __LOCALV___0 ) ) ; 
+                EDITOR . CurrentSpaceActions.SetOccupancyAction( ClcScheduler.eSpaceOccupancyAction.eOccupancy ) ; 
                 
                 }
             
@@ -1438,11 +1414,8 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             try
             { 
                 __context__ = SplusThreadStartCode( __Args__ ); 
-                ClcScheduler.eSpaceOccupancyAction __LOCALV___0 = new ClcScheduler.eSpaceOccupancyAction();
                 __context__.SourceCodeLine = 449;
-                __LOCALV___0 = (ClcScheduler.eSpaceOccupancyAction)( ClcScheduler.eSpaceOccupancyAction.eVacancy ) ; 
-                __context__.SourceCodeLine = 449;
-                EDITOR . CurrentSpaceActions.SetOccupancyAction( (ClcScheduler.eSpaceOccupancyAction)( __LOCALV___0 ) ) ; 
+                EDITOR . CurrentSpaceActions.SetOccupancyAction( ClcScheduler.eSpaceOccupancyAction.eVacancy ) ; 
                 
                 }
             
@@ -1461,11 +1434,8 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             try
             { 
                 __context__ = SplusThreadStartCode( __Args__ ); 
-                ClcScheduler.eSpaceOccupancyAction __LOCALV___0 = new ClcScheduler.eSpaceOccupancyAction();
                 __context__.SourceCodeLine = 450;
-                __LOCALV___0 = (ClcScheduler.eSpaceOccupancyAction)( ClcScheduler.eSpaceOccupancyAction.eDisable ) ; 
-                __context__.SourceCodeLine = 450;
-                EDITOR . CurrentSpaceActions.SetOccupancyAction( (ClcScheduler.eSpaceOccupancyAction)( __LOCALV___0 ) ) ; 
+                EDITOR . CurrentSpaceActions.SetOccupancyAction( ClcScheduler.eSpaceOccupancyAction.eDisable ) ; 
                 
                 }
             
@@ -1484,11 +1454,8 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             try
             { 
                 __context__ = SplusThreadStartCode( __Args__ ); 
-                ClcScheduler.eSpaceOccupancyAction __LOCALV___0 = new ClcScheduler.eSpaceOccupancyAction();
                 __context__.SourceCodeLine = 451;
-                __LOCALV___0 = (ClcScheduler.eSpaceOccupancyAction)( ClcScheduler.eSpaceOccupancyAction.eNoChange ) ; 
-                __context__.SourceCodeLine = 451;
-                EDITOR . CurrentSpaceActions.SetOccupancyAction( (ClcScheduler.eSpaceOccupancyAction)( __LOCALV___0 ) ) ; 
+                EDITOR . CurrentSpaceActions.SetOccupancyAction( ClcScheduler.eSpaceOccupancyAction.eNoChange ) ; 
                 
                 }
             
@@ -1507,11 +1474,8 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             try
             { 
                 __context__ = SplusThreadStartCode( __Args__ ); 
-                ClcScheduler.eSpacePhotocellAction __LOCALV___0 = new ClcScheduler.eSpacePhotocellAction();
                 __context__.SourceCodeLine = 452;
-                __LOCALV___0 = (ClcScheduler.eSpacePhotocellAction)( ClcScheduler.eSpacePhotocellAction.ePCON ) ; 
-                __context__.SourceCodeLine = 452;
-                EDITOR . CurrentSpaceActions.SetPhotocellAction( (ClcScheduler.eSpacePhotocellAction)( __LOCALV___0 ) ) ; 
+                EDITOR . CurrentSpaceActions.SetPhotocellAction( ClcScheduler.eSpacePhotocellAction.ePCON ) ; 
                 
                 }
             
@@ -1530,11 +1494,8 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             try
             { 
                 __context__ = SplusThreadStartCode( __Args__ ); 
-                ClcScheduler.eSpacePhotocellAction __LOCALV___0 = new ClcScheduler.eSpacePhotocellAction();
                 __context__.SourceCodeLine = 453;
-                __LOCALV___0 = (ClcScheduler.eSpacePhotocellAction)( ClcScheduler.eSpacePhotocellAction.ePCOFF ) ; 
-                __context__.SourceCodeLine = 453;
-                EDITOR . CurrentSpaceActions.SetPhotocellAction( (ClcScheduler.eSpacePhotocellAction)( __LOCALV___0 ) ) ; 
+                EDITOR . CurrentSpaceActions.SetPhotocellAction( ClcScheduler.eSpacePhotocellAction.ePCOFF ) ; 
                 
                 }
             
@@ -1553,11 +1514,8 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
             try
             { 
                 __context__ = SplusThreadStartCode( __Args__ ); 
-                ClcScheduler.eSpacePhotocellAction __LOCALV___0 = new ClcScheduler.eSpacePhotocellAction();
                 __context__.SourceCodeLine = 454;
-                __LOCALV___0 = (ClcScheduler.eSpacePhotocellAction)( ClcScheduler.eSpacePhotocellAction.eDefault ) ; 
-                __context__.SourceCodeLine = 454;
-                EDITOR . CurrentSpaceActions.SetPhotocellAction( (ClcScheduler.eSpacePhotocellAction)( __LOCALV___0 ) ) ; 
+                EDITOR . CurrentSpaceActions.SetPhotocellAction( ClcScheduler.eSpacePhotocellAction.eDefault ) ; 
                 
                 }
             
