@@ -1137,7 +1137,7 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
                 do 
                     { 
                     __context__.SourceCodeLine = 427;
-                    EDITOR . CurrentEvent . EditTime( (int)( Functions.ToSignedLongInteger( -(1) ) ) ) ; 
+                    EDITOR . CurrentEvent . EditTime( (int) -( 1 ) ) ; 
                     __context__.SourceCodeLine = 428;
                     Functions.Delay (  (int) ( 20 ) ) ; 
                     } 

@@ -36,11 +36,6 @@ namespace Crestron.Logos.SplusLibrary
             return (ushort)value;
         }
 
-        public static int ToSignedLongInteger(int value)
-        {
-            return value;
-        }
-
         /// <summary>Waits for the given hundredths of a second.</summary>
         public static void Delay(int hundredths)
         {
