@@ -2104,5 +2104,5 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
     }
     
     
-    #pragma warning restore 162 168 219
+    #pragma warning restore 162, 168, 219
 }
