@@ -2057,7 +2057,7 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
         }
         
         public UserModuleClass_SIMPLSHARP_SCHEDULEREDITOR ( string InstanceName, string ReferenceID, Crestron.Logos.SplusObjects.CrestronStringEncoding nEncodingType ) : base( InstanceName, ReferenceID, nEncodingType ) {}
-        //*********************************************X
+        //*********************************************
         //  Convert object to a numeric value
         //
         //    Simpl+ cannot directly evaluate if an object is NULL or not. It must first be
@@ -2067,7 +2067,7 @@ namespace UserModule_SIMPLSHARP_SCHEDULEREDITOR
         //
         //    Considering many of the functions used are Library functions...
         // 
-        //********************************************Mb
+        //*********************************************
          public int IsNull (  object obj ) 
             { 
             // Returns 1 for null and 0 otherwise, so S+ code can test object references as
